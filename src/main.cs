@@ -317,8 +317,15 @@ namespace sscom
             byte[] data = HexStringToByteArray(txTx[index].Text);
             if (data != null)
             {
-                // Writing while the port is closed throws; nothing here catches it.
-                myserial.Write(data, 0, data.Length);//发送字节数组 起始位置，长度
+                try
+                {
+                    myserial.Write(data, 0, data.Length);//发送字节数组 起始位置，长度
+                }
+                catch  //串口未打开
+                {
+                    lbl_comStatus.Text = "no comm port!";
+                    lbl_comStatus.ForeColor = Color.Red;
+                }
             }
         }
 

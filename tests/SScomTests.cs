@@ -147,6 +147,11 @@ namespace sscom.tests
             SendRow(3, "01 A0 FF");
             Assert.AreEqual(new byte[] { 0x01, 0xA0, 0xFF }, ReadFar());
             Assert.AreEqual("1", Get<Label>("lbl_tx").Text);
+
+            Get<CheckBox>("chkBox_commOn").Checked = false;
+            SendRow(3, "01");
+            Assert.AreEqual("no comm port!", Get<Label>("lbl_comStatus").Text);
+            Assert.AreEqual(Color.Red, Get<Label>("lbl_comStatus").ForeColor);
         }
 
         [Test]
