@@ -19,9 +19,10 @@ namespace sscom
         public main()  //构造函数
         {
             InitializeComponent();
-            // Turns off cross-thread checks because DataReceived and the timer callback write to
-            // controls from non-UI threads.
+            // Cross-thread checks are off, though DataReceived (handed on there) and the timer
+            // callback (through SynchronizingObject) run on the window's thread, one at a time.
             CheckForIllegalCrossThreadCalls = false;
+            timer1.SynchronizingObject = this;
             timer1.Elapsed += Timer1_Elapsed;   //声明定时器接收
             addBtnTxt();                        //动态添加组件
             getCommPorts();                     //扫描所有可用端口
@@ -190,6 +191,13 @@ namespace sscom
         //接收数据显示，先确定接收的是8位还是16位
         private void myserial_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
+            if (InvokeRequired)  //串口事件线程交给窗口线程处理
+            {
+                BeginInvoke(new System.IO.Ports.SerialDataReceivedEventHandler(myserial_DataReceived), sender, e);
+                return;
+            }
+            if (!myserial.IsOpen)  //等待期间串口已关闭
+                return;
             // Stops the gap timer while bytes keep arriving, so it only fires once the line has
             // been quiet for the whole frame gap.
             int count = myserial.BytesToRead;

@@ -66,17 +66,20 @@ namespace sscom.tests
         }
 
         // The far end sends the bytes; once they wait at the form's port, its DataReceived event is
-        // raised as .NET's serial event thread would.
+        // raised on another thread, as .NET's serial event thread would.
         void Receive(params byte[] bytes)
         {
             SerialPort port = Get<SerialPort>("myserial");
             far.Write(bytes, 0, bytes.Length);
             for (int i = 0; port.BytesToRead < bytes.Length && i < 200; i++)
                 Thread.Sleep(5);
-            typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
-                    new[] { typeof(SerialDataReceivedEventArgs) }, null)
-                .Invoke(port, new[] { Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
-                    BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null) });
+            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+            object chars = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
+                BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
+            var events = new Thread(() => raise.Invoke(port, new[] { chars }));
+            events.Start();
+            events.Join();
         }
 
         void SendRow(int row, string hex)
@@ -158,6 +161,9 @@ namespace sscom.tests
         public void ReceiveShowsBytesOrWordsInHexOrDecimal()
         {
             Show();
+            Thread window = Thread.CurrentThread;
+            bool elsewhere = false;
+            Get<TextBox>("txt_recv").TextChanged += delegate { elsewhere |= Thread.CurrentThread != window; };
             Receive(0x12, 0x34, 0x56);
             Wait(300);
             Get<RadioButton>("rbtn_16HL").PerformClick();
@@ -168,6 +174,7 @@ namespace sscom.tests
             Receive(0x12, 0x34, 0x56);
             Wait(300);
             Assert.AreEqual("12 34 56 \r\n1234 -H56 \r\n13330 -H56 \r\n", Get<TextBox>("txt_recv").Text);
+            Assert.IsFalse(elsewhere, "the receive box changed off the window's thread");
         }
 
         [Test]
