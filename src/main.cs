@@ -161,8 +161,8 @@ namespace sscom
                     ini_file.currentCommPort = (String)cmbx_port.SelectedItem;
                     myserial.PortName = ini_file.currentCommPort;//串口名称
                     myserial.Open();
-                    // Each open adds the handler again; after several reopenings every received
-                    // event runs the handler that many times.
+                    // Removed first, so that reopening leaves the handler subscribed only once.
+                    myserial.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(myserial_DataReceived);
                     myserial.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(myserial_DataReceived);
                     lbl_comStatus.Text = "comm on!";
                     lbl_comStatus.ForeColor = Color.Blue;
