@@ -24,7 +24,7 @@ namespace sscom
         /// Overwrites the whole file each time; write order must match readIni line for line or
         /// every later field shifts.
         /// </summary>
-        public void wirteIni()    //写入ini
+        public void writeIni()    //写入ini
         {
             string str = System.Environment.CurrentDirectory + "\\Bravelia_SScom.ini";
             try

@@ -86,7 +86,7 @@ namespace sscom
                 ini_file.comment[i] = txComment[i].Text;
             }
 
-            ini_file.wirteIni();  //写入ini文件
+            ini_file.writeIni();  //写入ini文件
         }
 
         ////////////////////////////////////////////////////////////
