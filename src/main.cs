@@ -319,9 +319,9 @@ namespace sscom
         //发送按键
         private void btn_send_Click(object sender, EventArgs e)
         {
-            Button bbb = sender as Button;   //触发事件的组件如何处理
+            Button button = sender as Button;   //触发事件的组件如何处理
             // The sender's position in btn_send picks the matching hex row.
-            int index = Array.IndexOf(btn_send, bbb);
+            int index = Array.IndexOf(btn_send, button);
             byte[] data = HexStringToByteArray(txTx[index].Text);
             if (data != null)
             {
