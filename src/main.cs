@@ -296,7 +296,7 @@ namespace sscom
                     // Two hex digits per byte, e.g. "01 A0 FF" becomes 6 digits and 3 bytes.
                     byte[] buffer = new byte[s.Length / 2];
                     for (int i = 0; i < s.Length; i += 2)
-                        buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                        buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
                     // TX count rises on every valid parse, before the write is attempted.
                     lbl_tx.Text = (++txcnt).ToString();
                     lbl_warning.Text = "";
