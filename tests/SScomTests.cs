@@ -1,4 +1,4 @@
-// One test for each job of SScom (shared/JOBS.md), then its error paths. Each test works in a new
+// One test for each job of SScom, then its error paths. Each test works in a new
 // empty folder, shows a new main window on the test board's /dev/ttyACM0 and drives its controls;
 // the far end of the board, /dev/ttyACM1, shows what was sent and sends what is received.
 using System;
